@@ -60,6 +60,14 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
             {
                 Names = { "-t", "--threads" }, Description = "Get or set the number of processing threads.", Function = ThreadsCountCommand
             });
+            _commands.Add(new CommandParams
+            {
+                Names = { "-ct", "--cthreads" }, Description = "Get or set the number of collision detector threads.", Function = CollisionDetectorThreadsCountCommand
+            });
+            _commands.Add(new CommandParams
+            {
+                Names = { "-sc", "--solidcheck" }, Description = "Get or set the solid check mode.", Function = SolidCheck, Params = { "[mode]" }
+            });
         }
 
         /// <summary>
@@ -228,6 +236,24 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
 
         void StopServiceCommand(string[] args)
         {
+            var serviceStatus = _serviceController.GetStatus();
+            if (serviceStatus == ServiceStatus.Unknown)
+            {
+                Console.WriteLine("The command is not supported on this platform");
+                return;
+            }
+            if (serviceStatus == ServiceStatus.Stopped || serviceStatus == ServiceStatus.StopPending)
+            {
+                Console.WriteLine(_serviceController.ServiceName + " is already stopped");
+                Console.WriteLine();
+            }
+            else
+            {
+                _serviceController.Stop();
+                _serviceController.WaitForStatus(ServiceStatus.Stopped);
+                Console.WriteLine(_serviceController.ServiceName + " is " + _serviceController.GetStatus().StatusToString());
+                Console.WriteLine();
+            }
         }
 
         /// <summary>

@@ -21,6 +21,9 @@ namespace Welletec.Pilot.BimServer.Worker.Pipes
         public const string COLLISION_DETECTOR_THREADS_COUNT_COMMAND = "--cthreads";
         public const string SHORT_COLLISION_DETECTOR_THREADS_COUNT_COMMAND = "-ct";
 
+        public const string SOLID_CHECK_COMMAND = "--solidcheck";
+        public const string SHORT_SOLID_CHECK_COMMAND = "-sc";
+
         /// <summary>
         /// Optional argument to the start command.
         /// </summary>
