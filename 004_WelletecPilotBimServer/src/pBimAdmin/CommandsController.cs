@@ -134,11 +134,11 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
 
         /// <summary>
         /// Drops the first and last character whenever the first is '[' or '{', without checking
-        /// the last one, so "[abc" becomes "ab".
+        /// the last one, so "[abc" becomes "ab"; a lone "[" or "{" is kept as it is.
         /// </summary>
         static string RemoveExtraCharacter(string arg)
         {
-            if (string.IsNullOrEmpty(arg)) return arg;
+            if (string.IsNullOrEmpty(arg) || arg.Length == 1) return arg;
             if (arg[0] == '[' || arg[0] == '{')
                 return arg.Substring(1, arg.Length - 2);
             return arg;
@@ -190,8 +190,11 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
                     var param = args.Skip(1);
                     _serviceController.Start(param.ToArray());
                 }
-                // Blocks with no timeout until the service reports Running.
+                // The wait gives up in time, e.g. when the service stops again during startup;
+                // the status it reached is then shown.
                 _serviceController.WaitForStatus(ServiceStatus.Running);
+                if (_serviceController.GetStatus() != ServiceStatus.Running)
+                    Console.WriteLine(_serviceController.ServiceName + " is " + _serviceController.GetStatus().StatusToString());
                 PrintStatusCommand(null);
             }
         }

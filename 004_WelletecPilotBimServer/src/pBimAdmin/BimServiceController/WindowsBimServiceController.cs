@@ -40,8 +40,10 @@ namespace Welletec.Pilot.BimServer.pBimAdmin.BimServiceController
 
         public void WaitForStatus(ServiceStatus status)
         {
-            // Waits with no timeout, so it returns only when the status is reached.
-            _service.WaitForStatus((ServiceControllerStatus)status);
+            // Returns when the status is reached or after 30 seconds, the service manager's
+            // default start timeout, whichever comes first.
+            try { _service.WaitForStatus((ServiceControllerStatus)status, TimeSpan.FromSeconds(30)); }
+            catch (System.ServiceProcess.TimeoutException) { }
         }
 
         public void Dispose()
