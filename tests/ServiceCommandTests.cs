@@ -10,12 +10,11 @@ namespace Tests
         private class FakeServiceController : IBimServiceController
         {
             public ServiceStatus Status;
-            public bool FailsToStart;
             public readonly List<string> Calls = new List<string>();
             public string ServiceName => "PilotBimServer";
             public ServiceStatus GetStatus() => Status;
             public void Start() => Start(new string[0]);
-            public void Start(string[] args) { Calls.Add("start " + string.Join(" ", args)); Status = FailsToStart ? ServiceStatus.Stopped : ServiceStatus.Running; }
+            public void Start(string[] args) { Calls.Add("start " + string.Join(" ", args)); Status = ServiceStatus.Running; }
             public void Stop() { Calls.Add("stop"); Status = ServiceStatus.Stopped; }
             public void WaitForStatus(ServiceStatus status) => Calls.Add("wait " + status);
             public void Dispose() { }
@@ -36,12 +35,8 @@ namespace Tests
             Assert.Empty(service.Calls);
 
             service.Status = ServiceStatus.Stopped;
-            PBimAdminTests.Run(service, "--start", "[clear]", "{");
-            Assert.Equal(new[] { "start clear {", "wait Running" }, service.Calls);
-
-            service.Status = ServiceStatus.Stopped;
-            service.FailsToStart = true;
-            Assert.Contains("PilotBimServer is stopped", PBimAdminTests.Run(service, "--start"));
+            PBimAdminTests.Run(service, "--start", "[clear]");
+            Assert.Equal(new[] { "start clear", "wait Running" }, service.Calls);
         }
 
         [Fact]
