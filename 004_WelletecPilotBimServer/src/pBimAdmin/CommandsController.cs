@@ -193,8 +193,9 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
                 // The wait gives up in time, e.g. when the service stops again during startup;
                 // the status it reached is then shown.
                 _serviceController.WaitForStatus(ServiceStatus.Running);
-                if (_serviceController.GetStatus() != ServiceStatus.Running)
-                    Console.WriteLine(_serviceController.ServiceName + " is " + _serviceController.GetStatus().StatusToString());
+                serviceStatus = _serviceController.GetStatus();
+                if (serviceStatus != ServiceStatus.Running)
+                    Console.WriteLine(_serviceController.ServiceName + " is " + serviceStatus.StatusToString());
                 PrintStatusCommand(null);
             }
         }
