@@ -1,4 +1,5 @@
 using System;
+using Welletec.Pilot.BimServer.Worker.Pipes;
 using Welletec.Pilot.Pipes;
 
 namespace Welletec.Pilot.BimServer.pBimAdmin
@@ -15,7 +16,7 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
         {
             try
             {
-                var client = new PipeClient("bim_admin");
+                var client = new PipeClient(PipeName.PIPE_BIM_ADMIN_NAME);
                 client.Start(timeOut);
                 var answer = client.SendMessage(command);
                 Console.WriteLine(answer);

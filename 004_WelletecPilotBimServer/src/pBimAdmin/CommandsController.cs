@@ -76,7 +76,7 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
         /// </summary>
         public bool InvokeCommand(string[] args)
         {
-            if (args.GetLength(0) > 0 && GetCommand(args[0]) != null)
+            if (args.Length > 0 && GetCommand(args[0]) != null)
             {
                 var command = GetCommand(args[0]);
                 if (args.Length > 1)
@@ -106,8 +106,7 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
             foreach (var command in _commands)
             {
                 var sb = new StringBuilder();
-                var s = string.Join(",", command.Names);
-                sb.Append(s);
+                sb.Append(string.Join(",", command.Names));
                 var paramsText = string.Join(" ", command.Params);
                 if (!string.IsNullOrEmpty(paramsText)) sb.Append(" ");
                 sb.Append(paramsText);
@@ -187,8 +186,7 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
                 }
                 else
                 {
-                    var param = args.Skip(1);
-                    _serviceController.Start(param.ToArray());
+                    _serviceController.Start(args.Skip(1).ToArray());
                 }
                 // The wait gives up in time, e.g. when the service stops again during startup;
                 // the status it reached is then shown.
@@ -229,7 +227,6 @@ namespace Welletec.Pilot.BimServer.pBimAdmin
                     Console.Write("password: ");
                     password = GetPassword();
                 }
-                var arg = new[] { url, login, password };
                 command.Args["url"] = url;
                 command.Args["login"] = login;
                 command.Args["password"] = password;

@@ -5,10 +5,6 @@ namespace Welletec.Pilot.BimServer.Worker.Pipes
     /// </summary>
     public class PipeName
     {
-        /// <summary>
-        /// CommandSender uses this same literal; changing one without the other breaks the
-        /// connection.
-        /// </summary>
         public const string PIPE_BIM_ADMIN_NAME = "bim_admin";
     }
 }
