@@ -29,9 +29,9 @@ namespace Pro.PPT
         {
             // The extension also serves as the export filter name, so it has to be one the
             // application accepts.
-            var imagePath = Path.Combine(targetDirectory, $"{Guid.NewGuid().ToString()}.{extension}");
+            var imagePath = Path.Combine(targetDirectory, $"{Guid.NewGuid()}.{extension}");
 
-            ((PowerPoint._Slide) _slide).Export(imagePath, extension, scalar.X, scalar.Y);
+            _slide.Export(imagePath, extension, scalar.X, scalar.Y);
 
             return imagePath;
         }

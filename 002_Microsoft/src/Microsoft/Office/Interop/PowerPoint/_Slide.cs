@@ -4,9 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
-    /// <summary>
-    /// Slide.Export casts to this interface to get the Export method.
-    /// </summary>
     [Guid("9149346A-5A91-11CF-8700-00AA0060263B")]
     [TypeIdentifier]
     [ComImport]
