@@ -25,13 +25,13 @@ namespace Pro.PPT
         /// <summary>
         /// A fresh GUID file name keeps exports into one directory from overwriting each other.
         /// </summary>
-        public string Export(string targetDirectory, Vector2<int> scalar, string extension = DefaultImageExtension)
+        public string Export(string targetDirectory, Vector2<int> size, string extension = DefaultImageExtension)
         {
             // The extension also serves as the export filter name, so it has to be one the
             // application accepts.
             var imagePath = Path.Combine(targetDirectory, $"{Guid.NewGuid()}.{extension}");
 
-            _slide.Export(imagePath, extension, scalar.X, scalar.Y);
+            _slide.Export(imagePath, extension, size.X, size.Y);
 
             return imagePath;
         }
